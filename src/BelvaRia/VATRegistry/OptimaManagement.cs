@@ -5,8 +5,6 @@ using System.Linq;
 using OP_KASBOLib;
 using CDNBase;
 using System.Windows.Forms;
-using OptimaManagementLibrary;
-using CDNOptima;
 using Microsoft.Win32;
 
 namespace BelvaRia.VATRegistry
