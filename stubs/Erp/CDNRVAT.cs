@@ -27,6 +27,8 @@ namespace CDNRVAT
         public string Rejestr { set { Row["VaN_Rejestr"] = value; } }
         public string Dokument { set { Row["VaN_Dokument"] = value; } }
         public DateTime DataZap { set { Row["VaN_DataZap"] = value; } }
+        public DateTime DataOpe { set { Row["VaN_DataOpe"] = value; } }
+        public DateTime Termin { set { Row["VaN_Termin"] = value; } }
         public CDNHeal.Kategoria Kategoria { set { Row["VaN_KatID"] = value.ID; } }
         public OP_KASBOLib.FormaPlatnosci FormaPlatnosci { set { Row["VaN_FPlId"] = value.ID; } }
     }

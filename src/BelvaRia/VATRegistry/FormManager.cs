@@ -208,8 +208,9 @@ namespace BelvaRia.VATRegistry
         internal void CreateAdditionalColumnsOnDGV(DataGridView dgvFile, Button butImport, DataTable table, List<Category> optimaCat, List<VATRate> optimaVATRate, List<FP> optimaFP)
         {
             // Unbinding first makes the data source reset when the table is set again at the end,
-            // after the new columns exist.
+            // after the new columns exist; the columns added for an earlier file go with it.
             dgvFile.DataSource = null;
+            dgvFile.Columns.Clear();
             butImport.Enabled = true;
             DataGridViewCheckBoxColumn dgvcbCheck = new DataGridViewCheckBoxColumn();
             dgvcbCheck.DataPropertyName = "Check";

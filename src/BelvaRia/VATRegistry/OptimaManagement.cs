@@ -74,6 +74,8 @@ namespace BelvaRia.VATRegistry
                 vatToWrite.Rejestr = regName;
                 vatToWrite.Dokument = oneRegistry.Dokument;
                 vatToWrite.DataZap = oneRegistry.DataZap;
+                vatToWrite.DataOpe = oneRegistry.DataOpe;
+                vatToWrite.Termin = oneRegistry.Termin;
                 // A category ID of zero means the document has no category, and the lookup is
                 // skipped.
                 if (oneRegistry.DocCatID != 0)
