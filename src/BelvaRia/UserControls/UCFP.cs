@@ -18,12 +18,9 @@ namespace BelvaRia.UserControls
             set { labDisplayName.Text = value; }
         }
 
-        /// <summary>
-        /// Each row binds its own copy of the list, so every row keeps its own choice.
-        /// </summary>
         public List<string> CbDataSource
         {
-            set { cbSourceName.DataSource = new List<string>(value); }
+            set { cbSourceName.DataSource = value; }
         }
 
         public string SourceName

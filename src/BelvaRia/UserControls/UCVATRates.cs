@@ -18,12 +18,9 @@ namespace BelvaRia.UserControls
             set { labDisplayName.Text = value; }
         }
 
-        /// <summary>
-        /// Each row binds its own copy of the list, so every row keeps its own choice.
-        /// </summary>
         public List<string> CbDataSource
         {
-            set { cbSourceVAT.DataSource = new List<string>(value); }
+            set { cbSourceVAT.DataSource = value; }
         }
 
         public string SourceVAT
