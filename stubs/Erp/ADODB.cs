@@ -9,8 +9,24 @@ namespace ADODB
         adCmdText = 1
     }
 
+    /// <summary>
+    /// The rows a SELECT gave, with the cursor on the first: EOF holds only when there are none.
+    /// </summary>
     public class Recordset
     {
+        DataRow[] rows;
+
+        internal Recordset(DataRow[] rows)
+        {
+            this.rows = rows;
+        }
+
+        public bool EOF { get { return rows.Length == 0; } }
+
+        public void Close()
+        {
+            rows = null;
+        }
     }
 
     public class _Connection
@@ -26,8 +42,8 @@ namespace ADODB
 
         /// <summary>
         /// Evaluates "SELECT * from CDN.A as a [inner join CDN.B as b on …] [where …]": the join is
-        /// taken as every pair of rows that meets its ON condition, and RecordsAffected is the number
-        /// of rows that meet the join and the WHERE.
+        /// taken as every pair of rows that meets its ON condition, and the recordset holds the rows
+        /// that meet the join and the WHERE. RecordsAffected is -1, as ADO gives for a SELECT.
         /// </summary>
         public Recordset Execute(string CommandText, out object RecordsAffected, int Options)
         {
@@ -45,8 +61,8 @@ namespace ADODB
             // converted with style 120 becomes a DataTable date literal.
             condition = Regex.Replace(condition, @"\b[A-Za-z_]\w*\.(\w+)", "$1");
             condition = Regex.Replace(condition, @"CONVERT\s*\(\s*datetime\s*,\s*'([^']*)'\s*,\s*120\s*\)", "#$1#", RegexOptions.IgnoreCase);
-            RecordsAffected = rows.Select(condition).Length;
-            return new Recordset();
+            RecordsAffected = -1;
+            return new Recordset(rows.Select(condition));
         }
 
         static DataTable Join(DataTable left, DataTable right)

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BelvaRia.UserControls;
 using BelvaRia.VATRegistry;
@@ -30,8 +32,6 @@ namespace VATRegistry.Tests
         public ImportWindowTests()
         {
             Connection.Initialize("ADMIN", "admin", "DEMO");
-            // The build makes the Templates folder beside the program; here the program is the test host.
-            Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Templates"));
             form = new MainForm();
             form.Show();
         }
@@ -109,6 +109,10 @@ namespace VATRegistry.Tests
             Assert.Equal("Wybierz", ((Template)Get<ComboBox>("cbTemplates").Items[0]).TemplateName);
             cbDocCat.SelectedIndex = 2;
             Assert.Equal(0, cbKat.SelectedIndex);
+
+            // Before any template is saved there may be no Templates folder; here the program is the test host.
+            Directory.Delete(Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "Templates"), true);
+            Assert.Equal("Wybierz", formManager.ReadTemplate().Single().TemplateName);
         }
 
         [Fact]
@@ -151,6 +155,26 @@ namespace VATRegistry.Tests
             Get<Button>("butUncheckAll").PerformClick();
             Get<Button>("butAssignDocCat").PerformClick();
             Assert.Equal(new object[] { 2, DBNull.Value, DBNull.Value, DBNull.Value }, Table.Rows.Cast<DataRow>().Select(row => row["DocCatID"]));
+        }
+
+        [Fact]
+        public void AmountsWithADotAndLaterWithACommaAreBothRead()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                foreach (string file in new[] { Documents, Documents.Replace(".00", ",00") })
+                {
+                    form.ReadFile(WriteFile(file));
+                    Map(0, 1, 2, 3, 4, 5, 6, 7);
+                    Assert.Equal(100.0, sourceFileManager.ReadData(Table)[0].Elementy[0].NETTO);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

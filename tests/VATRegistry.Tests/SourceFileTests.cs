@@ -1,4 +1,5 @@
 using System.Data;
+using System.IO;
 using System.Linq;
 using BelvaRia.VATRegistry;
 using Xunit;
@@ -24,6 +25,15 @@ namespace VATRegistry.Tests
             DataTable table = new SourceFileManager().DataForGrid(path, "TAB", 2, 2);
             Assert.Equal(new[] { "Kwota", "Kwota_1", "Kwota_2" }, table.Columns.Cast<DataColumn>().Take(3).Select(column => column.ColumnName));
             Assert.Equal(new object[] { "1", "2", "3" }, table.Rows.Cast<DataRow>().Single().ItemArray.Take(3));
+        }
+
+        [Fact]
+        public void EmptyHeaderFieldAndWindowsLineEndingsKeepEachValueInItsColumn()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "NIP;;Dokument\r\n5260250274;x;FV/1\r\n");
+            DataTable table = new SourceFileManager().DataForGrid(path, ";", 1, 1);
+            Assert.Equal("FV/1", table.Rows.Cast<DataRow>().Single()["Dokument"]);
         }
     }
 }

@@ -36,7 +36,8 @@ namespace BelvaRia.VATRegistry
         /// </summary>
         private static void Initialize()
         {
-            // A new Application replaces the previous one without logging it out first.
+            // The previous Application is logged out before a new one replaces it.
+            Shutdown();
             optimaApplication = new Application();
             optimaLogin = optimaApplication.Login(User, Password, Company);
         }
@@ -46,6 +47,7 @@ namespace BelvaRia.VATRegistry
         /// </summary>
         private static void InitializeAtStartup(string userName, string userPassword)
         {
+            Shutdown();
             optimaApplication = new Application();
             optimaLogin = optimaApplication.LoginOpe(userName, userPassword);
         }
@@ -82,8 +84,8 @@ namespace BelvaRia.VATRegistry
         /// </summary>
         internal static IAdoSession GetNewOptimaStartupSession(string userName, string userPassword)
         {
-            // Replaces any existing login with the operator login before the session is created,
-            // so the session always belongs to this user.
+            // Logs out any existing login and replaces it with the operator login before the
+            // session is created, so the session always belongs to this user.
             InitializeAtStartup(userName, userPassword);
             return OptimaLogin.CreateSession();
         }

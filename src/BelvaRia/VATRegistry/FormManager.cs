@@ -519,12 +519,14 @@ namespace BelvaRia.VATRegistry
             templates.Add(new Template { TemplateName = "Wybierz", FileName = "Empty" });
 
             //Odczytanie wszystkich tempatek
+            // The folder is made here as SaveTemplate makes it, since no template may have been saved yet.
+            Directory.CreateDirectory(Path.GetDirectoryName(Application.ExecutablePath) + @"\Templates\");
             foreach (string item in Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath) + @"\Templates\"))
             {
                 XmlSerializer xSer = new XmlSerializer(typeof(Template));
-                StreamReader reader = new StreamReader(item);
-                Template t = (Template)xSer.Deserialize(reader);
-                reader.Close();
+                Template t;
+                using (StreamReader reader = new StreamReader(item))
+                    t = (Template)xSer.Deserialize(reader);
                 templates.Add(t);
             }
 

@@ -167,7 +167,15 @@ namespace BelvaRia.VATRegistry
                     "Import", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             pbImport.Value = 0;
-            optimaManagement.Import(documents, cbRegType.SelectedIndex + 1, tbRegName.Text, formManager.MatchingVAT(panUCVATRates), formManager.MatchingFP(panUCFPs));
+            try
+            {
+                optimaManagement.Import(documents, cbRegType.SelectedIndex + 1, tbRegName.Text, formManager.MatchingVAT(panUCVATRates), formManager.MatchingFP(panUCFPs));
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBox.Show("Import przerwany. " + ex.Message, "Import", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("Import zakończony.", "Import", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -134,13 +134,14 @@ namespace BelvaRia.VATRegistry
                 }
                 try
                 {
-                    // Save errors are caught and the loop goes on, so a failed document is still
-                    // counted in the progress.
+                    // A save error stops the import and names the document that was not saved;
+                    // the documents before it stay saved.
                     Session.Save();
                 }
                 catch (Exception ex)
                 {
                     string errorMessage = ex.Message;
+                    throw new InvalidOperationException("Nie zapisano dokumentu " + oneRegistry.Dokument + ": " + errorMessage, ex);
                 }
 
 
@@ -172,11 +173,13 @@ namespace BelvaRia.VATRegistry
 
                 object getValue;
                 ADODB.Recordset records = ((ADODB._Connection)Session.Connection).Execute(select, out getValue, (int)ADODB.CommandTypeEnum.adCmdText);
-                // The date is listed only when the records-affected count from Execute is zero.
-                if ((int)getValue == 0)
+                // The date is listed only when the SELECT finds no report, so the recordset is at
+                // its end; the records-affected count is not a row count for a SELECT.
+                if (records.EOF)
                 {
                     result += oneDate.ToString() + "\n";
                 }
+                records.Close();
             }
             return result;
         }

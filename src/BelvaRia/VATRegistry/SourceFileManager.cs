@@ -36,8 +36,9 @@ namespace BelvaRia.VATRegistry
             //tworzenie naglowkow
             string liniaDoPodziału = linia;
             // Empty lines are dropped before skipping, so nudRowsToSkip counts only non-empty
-            // lines.
-            string[] wierszeTabeli = liniaDoPodziału.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            // lines. Windows and Unix line endings are both taken, as ReadLine takes them for the
+            // headers.
+            string[] wierszeTabeli = liniaDoPodziału.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
 
             ColumnHeader[] naglowki = ReadHeaders(chosenFilePath, separator, nudHeadersRowIndex);
@@ -130,9 +131,9 @@ namespace BelvaRia.VATRegistry
                 brakHeader.OrigHeaderName = "Brak";
                 list.Add(brakHeader);
 
-                // RemoveEmptyEntries means an empty field in the header line is not counted, so
-                // the header count can differ from the number of data fields.
-                var headersNames = liniaNaglowka.Split(new string[] { separator }, StringSplitOptions.RemoveEmptyEntries);
+                // An empty field is counted too, so the header count matches the number of data
+                // fields.
+                var headersNames = liniaNaglowka.Split(new string[] { separator }, StringSplitOptions.None);
                 for (int i = 0; i < headersNames.Length; i++)
                 {
                     var header = new ColumnHeader();
@@ -160,7 +161,7 @@ namespace BelvaRia.VATRegistry
                 czytnik.Close();
 
 
-                var headersNames = liniaNaglowka.Split(new string[] { separator }, StringSplitOptions.RemoveEmptyEntries);
+                var headersNames = liniaNaglowka.Split(new string[] { separator }, StringSplitOptions.None);
                 {
                     int count = 0;
                     var brakHeader = new ColumnHeader();
@@ -262,18 +263,17 @@ namespace BelvaRia.VATRegistry
                 catch
                 {
                     // Retries with "." as the decimal separator, for example "123.45" under a
-                    // culture that uses commas. The change is made to the thread culture and is
-                    // not undone, so later rows and callers parse with it too.
+                    // culture that uses commas. Only this retry uses the changed culture; the
+                    // thread culture stays as it was for later rows and files.
                     var cultureInfo = new System.Globalization.CultureInfo(currentCulture);
                     cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
-                    System.Threading.Thread.CurrentThread.CurrentCulture = cultureInfo;
                     if (SelectedValueInCBs.BRUTTO == -1)
                     {
-                        rpe.NETTO = double.Parse(columns[SelectedValueInCBs.NETTO].ToString());
+                        rpe.NETTO = double.Parse(columns[SelectedValueInCBs.NETTO].ToString(), cultureInfo);
                     }
                     else
                     {
-                        rpe.BRUTTO = double.Parse(columns[SelectedValueInCBs.BRUTTO].ToString());
+                        rpe.BRUTTO = double.Parse(columns[SelectedValueInCBs.BRUTTO].ToString(), cultureInfo);
                     }
                 }
                 // The mapped VAT value takes the place of the raw VAT text, in the same way as the
