@@ -520,8 +520,9 @@ namespace BelvaRia.VATRegistry
 
             //Odczytanie wszystkich tempatek
             // The folder is made here as SaveTemplate makes it, since no template may have been saved yet.
-            Directory.CreateDirectory(Path.GetDirectoryName(Application.ExecutablePath) + @"\Templates\");
-            foreach (string item in Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath) + @"\Templates\"))
+            string templatePath = Path.GetDirectoryName(Application.ExecutablePath) + @"\Templates\";
+            Directory.CreateDirectory(templatePath);
+            foreach (string item in Directory.GetFiles(templatePath))
             {
                 XmlSerializer xSer = new XmlSerializer(typeof(Template));
                 Template t;
