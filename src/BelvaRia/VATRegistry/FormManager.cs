@@ -127,7 +127,7 @@ namespace BelvaRia.VATRegistry
                 // ..." yields 23 and "5 ..." yields 5 after the trim; a value shorter than two
                 // characters throws, and a non-numeric prefix makes Double.Parse throw.
                 myct.TargetedVAT = Double.Parse(vat.OptimaVATValue.Substring(0, 2).Trim());
-                // The flag together with the numeric rate is what AplySelectedTemplateToForm uses
+                // The flag together with the numeric rate is what ApplySelectedTemplateToForm uses
                 // to find this control again, so two rates with the same number differ only by
                 // this flag.
                 myct.Flag = vat.OptimaVATFlag;
@@ -178,7 +178,7 @@ namespace BelvaRia.VATRegistry
         /// Binds the manager combo boxes so that SelectedValue yields the ID or value the Assign
         /// methods write into the grid.
         /// </summary>
-        internal void FillCBsInManagers(ComboBox cbKat, ComboBox cbVATRate, ComboBox cbFP, ComboBox cbDocCat, List<Category> optimaCat, List<VATRate> optimaVATRate, List<FP> optimaFP, List<Category> opticaDocCat)
+        internal void FillCBsInManagers(ComboBox cbKat, ComboBox cbVATRate, ComboBox cbFP, ComboBox cbDocCat, List<Category> optimaCat, List<VATRate> optimaVATRate, List<FP> optimaFP, List<Category> optimaDocCat)
         {
             cbKat.DisplayMember = "CatCode";
             cbKat.ValueMember = "CatID";
@@ -186,7 +186,7 @@ namespace BelvaRia.VATRegistry
 
             cbDocCat.DisplayMember = "CatCode";
             cbDocCat.ValueMember = "CatID";
-            cbDocCat.DataSource = opticaDocCat;
+            cbDocCat.DataSource = optimaDocCat;
 
             cbVATRate.DisplayMember = "OptimaVATDescription";
             cbVATRate.ValueMember = "OptimaVATValue";
@@ -510,7 +510,7 @@ namespace BelvaRia.VATRegistry
 
         /// <summary>
         /// The first entry, "Wybierz" with FileName "Empty", is a placeholder that
-        /// AplySelectedTemplateToForm ignores.
+        /// ApplySelectedTemplateToForm ignores.
         /// </summary>
         internal List<Template> ReadTemplate()
         {
@@ -561,7 +561,7 @@ namespace BelvaRia.VATRegistry
         /// Loads a template into the shared column state and the panels; the placeholder entry
         /// changes nothing.
         /// </summary>
-        internal void AplySelectedTemplateToForm(ComboBox cbTemplates, Panel panUCFPs, Panel panUCVATRates,
+        internal void ApplySelectedTemplateToForm(ComboBox cbTemplates, Panel panUCFPs, Panel panUCVATRates,
             ComboBox cbFormaPlat, ComboBox cbStawkaVAT)
         {
             Template template = new Template();

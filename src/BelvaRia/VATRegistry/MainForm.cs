@@ -195,7 +195,7 @@ namespace BelvaRia.VATRegistry
 
         private void cbTemplates_SelectedIndexChanged(object sender, EventArgs e)
         {
-            formManager.AplySelectedTemplateToForm(cbTemplates, panUCFPs, panUCVATRates, cbFormaPlat, cbStawkaVAT);
+            formManager.ApplySelectedTemplateToForm(cbTemplates, panUCFPs, panUCVATRates, cbFormaPlat, cbStawkaVAT);
         }
 
         private void butDeleteTemplate_Click(object sender, EventArgs e)

@@ -211,37 +211,37 @@ namespace BelvaRia.VATRegistry
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 var nipBezZnaków = string.Empty;
-                var columns = table.Rows[i];
-                nipBezZnaków = KonwerterNIPu(columns[SelectedValueInCBs.NIPKontrahenta].ToString());
+                var row = table.Rows[i];
+                nipBezZnaków = KonwerterNIPu(row[SelectedValueInCBs.NIPKontrahenta].ToString());
                 // SingleOrDefault is safe because a key is added only when no match exists, so at
                 // most one document ever matches.
                 var docRegistry = listaDocRegistry.SingleOrDefault(rp => 
-                    rp.Dokument == columns[SelectedValueInCBs.Dokument].ToString()
+                    rp.Dokument == row[SelectedValueInCBs.Dokument].ToString()
                     && rp.NIPKontrahenta == nipBezZnaków);
                 if (docRegistry == null)
                 {
                     docRegistry = new DocRegistry();
                     
                     docRegistry.NIPKontrahenta = nipBezZnaków;
-                    docRegistry.Dokument = columns[SelectedValueInCBs.Dokument].ToString();
-                    docRegistry.DataZap = DateTime.Parse(columns[SelectedValueInCBs.DataZap].ToString());
-                    docRegistry.DataOpe = DateTime.Parse(columns[SelectedValueInCBs.DataOpe].ToString());
-                    docRegistry.Termin = DateTime.Parse(columns[SelectedValueInCBs.Termin].ToString());
+                    docRegistry.Dokument = row[SelectedValueInCBs.Dokument].ToString();
+                    docRegistry.DataZap = DateTime.Parse(row[SelectedValueInCBs.DataZap].ToString());
+                    docRegistry.DataOpe = DateTime.Parse(row[SelectedValueInCBs.DataOpe].ToString());
+                    docRegistry.Termin = DateTime.Parse(row[SelectedValueInCBs.Termin].ToString());
                     // A DocCatID or OptimaID is only an int if one was assigned to the row;
                     // unassigned cells stay DBNull and are skipped.
-                    if (columns["DocCatID"] is int)
+                    if (row["DocCatID"] is int)
                     {
-                        docRegistry.DocCatID =(int)columns["DocCatID"];
+                        docRegistry.DocCatID =(int)row["DocCatID"];
                     }
                     // A mapped payment method id takes the place of the raw payment text, so only
                     // one of the two is set.
-                    if (columns["OptimaID"] is int)
+                    if (row["OptimaID"] is int)
                     {
-                        docRegistry.FPID = (int)columns["OptimaID"];
+                        docRegistry.FPID = (int)row["OptimaID"];
                     }
                     else
                     {
-                        docRegistry.FormaPłatności = columns[SelectedValueInCBs.FormaPłatności].ToString();
+                        docRegistry.FormaPłatności = row[SelectedValueInCBs.FormaPłatności].ToString();
                     }
                     listaDocRegistry.Add(docRegistry);
                 }
@@ -253,11 +253,11 @@ namespace BelvaRia.VATRegistry
                     // as net.
                     if (SelectedValueInCBs.BRUTTO == -1)
                     {
-                        rpe.NETTO = double.Parse(columns[SelectedValueInCBs.NETTO].ToString());
+                        rpe.NETTO = double.Parse(row[SelectedValueInCBs.NETTO].ToString());
                     }
                     else
                     {
-                        rpe.BRUTTO = double.Parse(columns[SelectedValueInCBs.BRUTTO].ToString());
+                        rpe.BRUTTO = double.Parse(row[SelectedValueInCBs.BRUTTO].ToString());
                     }
                 }
                 catch
@@ -269,26 +269,26 @@ namespace BelvaRia.VATRegistry
                     cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
                     if (SelectedValueInCBs.BRUTTO == -1)
                     {
-                        rpe.NETTO = double.Parse(columns[SelectedValueInCBs.NETTO].ToString(), cultureInfo);
+                        rpe.NETTO = double.Parse(row[SelectedValueInCBs.NETTO].ToString(), cultureInfo);
                     }
                     else
                     {
-                        rpe.BRUTTO = double.Parse(columns[SelectedValueInCBs.BRUTTO].ToString(), cultureInfo);
+                        rpe.BRUTTO = double.Parse(row[SelectedValueInCBs.BRUTTO].ToString(), cultureInfo);
                     }
                 }
                 // The mapped VAT value takes the place of the raw VAT text, in the same way as the
                 // payment method above.
-                if (columns["CatID"] is int)
+                if (row["CatID"] is int)
                 {
-                    rpe.KatID = (int)columns["CatID"];
+                    rpe.KatID = (int)row["CatID"];
                 }
-                if (columns["OptimaVATValue"] is string)
+                if (row["OptimaVATValue"] is string)
                 {
-                    rpe.VATValue = columns["OptimaVATValue"].ToString();
+                    rpe.VATValue = row["OptimaVATValue"].ToString();
                 }
                 else
                 {
-                    rpe.VATName = columns[SelectedValueInCBs.VAT].ToString();
+                    rpe.VATName = row[SelectedValueInCBs.VAT].ToString();
                 }
                 docRegistry.Elementy.Add(rpe);
             }
