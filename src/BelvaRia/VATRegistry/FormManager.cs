@@ -385,9 +385,8 @@ namespace BelvaRia.VATRegistry
         internal List<string> ValidateVAT(Panel panUCVATRates, DataGridView dgvFile)
         {
             List<string> output = new List<string>();
-            int matchingCounter = 0, matchingRequired;
+            int matchingCounter = 0;
             List<string> sourceUniqueVAT = new SourceFileManager().GetUniqueVATValues((DataTable)dgvFile.DataSource);
-            matchingRequired = sourceUniqueVAT.Count;
 
             UCVATRates myccd;
             foreach (string sourceVAT in sourceUniqueVAT)
@@ -421,9 +420,8 @@ namespace BelvaRia.VATRegistry
         internal List<string> ValidateFP(Panel panUCFP, DataGridView dgvFile)
         {
             List<string> output = new List<string>();
-            int matchingCounter = 0, matchingRequired;
+            int matchingCounter = 0;
             List<string> sourceUniqueFP = new SourceFileManager().GetUniqueFPs((DataTable)dgvFile.DataSource);
-            matchingRequired = sourceUniqueFP.Count;
 
             UCFP myccd;
             foreach (string sourceFP in sourceUniqueFP)
@@ -564,8 +562,7 @@ namespace BelvaRia.VATRegistry
         internal void ApplySelectedTemplateToForm(ComboBox cbTemplates, Panel panUCFPs, Panel panUCVATRates,
             ComboBox cbFormaPlat, ComboBox cbStawkaVAT)
         {
-            Template template = new Template();
-            template = (Template)cbTemplates.SelectedItem;
+            Template template = (Template)cbTemplates.SelectedItem;
 
             if (template.FileName != "Empty")
             {
@@ -631,8 +628,7 @@ namespace BelvaRia.VATRegistry
         /// </summary>
         internal void DeleteCurrentTemplate(ComboBox cbTemplates)
         {
-            Template template = new Template();
-            template = (Template)cbTemplates.SelectedItem;
+            Template template = (Template)cbTemplates.SelectedItem;
             System.IO.File.Delete(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\Templates\" + template.FileName);
         }
 

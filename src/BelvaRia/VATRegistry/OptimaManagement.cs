@@ -140,8 +140,7 @@ namespace BelvaRia.VATRegistry
                 }
                 catch (Exception ex)
                 {
-                    string errorMessage = ex.Message;
-                    throw new InvalidOperationException("Nie zapisano dokumentu " + oneRegistry.Dokument + ": " + errorMessage, ex);
+                    throw new InvalidOperationException("Nie zapisano dokumentu " + oneRegistry.Dokument + ": " + ex.Message, ex);
                 }
 
 

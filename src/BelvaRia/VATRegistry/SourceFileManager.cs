@@ -34,11 +34,10 @@ namespace BelvaRia.VATRegistry
             //tworzenie tabeli
             DataTable tabela = new DataTable();
             //tworzenie naglowkow
-            string liniaDoPodziału = linia;
             // Empty lines are dropped before skipping, so nudRowsToSkip counts only non-empty
             // lines. Windows and Unix line endings are both taken, as ReadLine takes them for the
             // headers.
-            string[] wierszeTabeli = liniaDoPodziału.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] wierszeTabeli = linia.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
 
             ColumnHeader[] naglowki = ReadHeaders(chosenFilePath, separator, nudHeadersRowIndex);
