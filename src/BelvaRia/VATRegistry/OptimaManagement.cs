@@ -29,16 +29,16 @@ namespace BelvaRia.VATRegistry
             set { _session = value; }
         }
 
-        internal void Import(List<DocRegistry> parameters, int regType, string regName, List<VATMatching> matchingVATs, List<FPMatching> matchingFPs)
+        internal void Import(List<DocRegistry> documents, int regType, string regName, List<VATMatching> matchingVATs, List<FPMatching> matchingFPs)
         {
             int id = 1;
             int actualProgress = 0;
             // Number of documents per one percent, so progress is sumProgress divided by this;
             // with 250 documents it is 2.5, and after 5 documents progress is 2.
-            double oneProgress = parameters.Count / 100.00;
+            double oneProgress = documents.Count / 100.00;
             double sumProgress = 0;
 
-            foreach (DocRegistry oneRegistry in parameters)
+            foreach (DocRegistry oneRegistry in documents)
             {
                 // In demo mode the loop stops once five documents have been processed, since
                 // sumProgress counts processed documents.

@@ -29,7 +29,7 @@ namespace BelvaRia.VATRegistry
 
             //wczytywanie danych
             StreamReader czytnik = new StreamReader(chosenFilePath, Encoding.Default);
-            string linia = czytnik.ReadToEnd();
+            string zawartoscPliku = czytnik.ReadToEnd();
             czytnik.Close();
             //tworzenie tabeli
             DataTable tabela = new DataTable();
@@ -37,7 +37,7 @@ namespace BelvaRia.VATRegistry
             // Empty lines are dropped before skipping, so nudRowsToSkip counts only non-empty
             // lines. Windows and Unix line endings are both taken, as ReadLine takes them for the
             // headers.
-            string[] wierszeTabeli = linia.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] wierszeTabeli = zawartoscPliku.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
 
             ColumnHeader[] naglowki = ReadHeaders(chosenFilePath, separator, nudHeadersRowIndex);
