@@ -206,6 +206,10 @@ namespace BelvaRia.VATRegistry
         internal List<DocRegistry> ReadData(DataTable table)
         {
             var currentCulture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
+            // The retry culture below: the current one with "." as the decimal separator, made once
+            // for all rows.
+            var cultureInfo = new System.Globalization.CultureInfo(currentCulture);
+            cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
             var listaDocRegistry = new List<DocRegistry>();
             for (int i = 0; i < table.Rows.Count; i++)
             {
@@ -264,8 +268,6 @@ namespace BelvaRia.VATRegistry
                     // Retries with "." as the decimal separator, for example "123.45" under a
                     // culture that uses commas. Only this retry uses the changed culture; the
                     // thread culture stays as it was for later rows and files.
-                    var cultureInfo = new System.Globalization.CultureInfo(currentCulture);
-                    cultureInfo.NumberFormat.NumberDecimalSeparator = ".";
                     if (SelectedValueInCBs.BRUTTO == -1)
                     {
                         rpe.NETTO = double.Parse(row[SelectedValueInCBs.NETTO].ToString(), cultureInfo);
